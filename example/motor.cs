@@ -16,6 +16,7 @@ public class motor
 	private readonly Dictionary<int, GameObject> jugadores = new Dictionary<int, GameObject>();
 	private readonly Dictionary<int, GameObject> enemigos = new Dictionary<int, GameObject>();
 	private FastControlsRenderer controles;
+	private GameObject mob;
 	private string pendiente;
 
 	public static void Main(string[] args)
@@ -44,6 +45,7 @@ public class motor
 		jugadores.Clear();
 		enemigos.Clear();
 		controles = null;
+		mob = null;
 		if (escena == "gameover") Agregar<gameover>(0);
 		else if (escena == "inicio") Agregar<admobScript>(0);
 		else if (escena == "loadn1") Agregar<loadn1>(0);
@@ -63,6 +65,15 @@ public class motor
 			enemigos[4] = Agregar<enemy4>(5);
 			enemigos[5] = Agregar<enemy5>(5);
 			enemigos[6] = Agregar<enemy6>(5);
+			Agregar<barravida>(0);
+			Agregar<barravida3>(0);
+			Agregar<game2>(0);
+			Agregar<game3>(0);
+			Agregar<game4>(0);
+			Agregar<game5>(0);
+			Agregar<controlador4>(-5);
+			Agregar<controlador5>(-5);
+			mob = Agregar<enemyMob>(5);
 		}
 		foreach (GameObject objeto in objetos)
 			objeto.SendMessage("Awake", null);
@@ -80,6 +91,8 @@ public class motor
 		{
 			if (campo.FieldType == typeof(GameObject))
 				campo.SetValue(script, new GameObject(campo.Name != "spoder" ? campo.Name : rival ? "RedPlasmaGunMobile" : "FireBeamMobile"));
+			else if (campo.FieldType == typeof(Texture2D))
+				campo.SetValue(script, new Texture2D { name = typeof(T).Name + "." + campo.Name });
 			else if (campo.FieldType == typeof(Animation))
 				campo.SetValue(script, objeto.AddComponent<Animation>());
 			else if (campo.FieldType == typeof(FastControlsRenderer))
@@ -151,10 +164,12 @@ public class motor
 			Cuadros(cuantos);
 			controles.GetButtonByName(partes[1]).isDown = false;
 		}
-		else if (partes[0] == "hit" && partes.Length == 3 && (partes[1] == "player" || partes[1] == "enemy") && EnJuego(partes[1]) != null)
+		else if (partes[0] == "hit" && partes.Length == 3 && (partes[1] == "player" || partes[1] == "enemy" || partes[1] == "mob") && EnJuego(partes[1]) != null)
 			EnJuego(partes[1]).SendMessage("OnCollisionEnter", new Collision(new GameObject(partes[2])));
 		else if (linea == "show")
 			Console.WriteLine(Mostrar());
+		else if (linea == "screen")
+			Pantalla();
 		else
 			Console.WriteLine("error: cannot do '" + linea + "' here");
 		Pedidos();
@@ -168,9 +183,22 @@ public class motor
 
 	private GameObject EnJuego(string lado)
 	{
+		if (lado == "mob")
+			return mob;
 		GameObject luchador;
 		(lado == "player" ? jugadores : enemigos).TryGetValue(lado == "player" ? game.sayayin : game.enemigo, out luchador);
 		return luchador;
+	}
+
+	/// <summary>
+	/// One GUI pass with nothing clicked, then each box left visible, in drawing order.
+	/// </summary>
+	private void Pantalla()
+	{
+		PasoGUI(null);
+		foreach (KeyValuePair<Rect, Texture> caja in GUI.screen)
+			Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "{0} {1} {2} {3} {4}",
+				caja.Value == null ? "-" : caja.Value.name, caja.Key.x, caja.Key.y, caja.Key.width, caja.Key.height));
 	}
 
 	/// <summary>

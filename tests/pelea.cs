@@ -106,15 +106,11 @@ public class pelea
 	[Fact]
 	public void EnemyMob_resets_its_hud_and_a_toe_hit_costs_opponent_1_ten_life()
 	{
-		motor juego = ayuda.Pelea(1, 1);
 		barravida3.vida = 12;
 		game3.cadena = "x";
-		GameObject mob = new GameObject("enemyMob");
-		mob.AddComponent<enemyMob>();
-		mob.SendMessage("Start", null);
+		motor juego = ayuda.Pelea(1, 1);
 		Assert.Equal((300, 256, ""), (barravida3.vida, barravida3.vida3, game3.cadena));
-		mob.SendMessage("OnCollisionEnter", new Collision(new GameObject("Bip02_R_Toe0Nub")));
-		ayuda.Correr(juego, "frames 1");
+		ayuda.Correr(juego, "hit mob Bip02_R_Toe0Nub", "frames 1");
 		Assert.Equal(10, barravida2.vida2);
 	}
 
