@@ -517,10 +517,10 @@ public class controlador : MonoBehaviour
 				}
 				if (mButtonA.isDown)
 				{
-					// The attack needs power above 50 and no special active on the player, enemy,
-					// enemy2 or enemy3. At exactly 50 power it does not fire, and the low-energy
-					// message below does not show either.
-					if (ataque == false && ataque2 == false && ataque3 == false && ataque4 == false && golpeado == false && caido == false && game.poder > 50 && enemy.iespecial==false && enemy2.iespecial == false && enemy3.iespecial == false && pespecial == false)
+					// The attack needs power above 150, its cost, and no special active on the player,
+					// enemy, enemy2 or enemy3. From 50 to 150 power it does not fire, and the
+					// low-energy message below does not show either.
+					if (ataque == false && ataque2 == false && ataque3 == false && ataque4 == false && golpeado == false && caido == false && game.poder > 150 && enemy.iespecial==false && enemy2.iespecial == false && enemy3.iespecial == false && pespecial == false)
 					{
 						camera3.SetActive(true);
 						camara1.SetActive(false);

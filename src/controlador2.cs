@@ -498,9 +498,9 @@ public class controlador2 : MonoBehaviour
 				}
 				if (mButtonA.isDown)
 	            {
-					// The beam special needs more than 50 energy and is blocked while enemies 1 to
+					// The beam special needs more than 150 energy and is blocked while enemies 1 to
 					// 3 or this fighter already have a special in flight; it switches to camera3.
-					if (!ataque && !ataque2 && !ataque3 && !ataque4 && !golpeado && !caido && game.poder > 50 && !enemy.iespecial && !enemy2.iespecial && !enemy3.iespecial && !pespecial)
+					if (!ataque && !ataque2 && !ataque3 && !ataque4 && !golpeado && !caido && game.poder > 150 && !enemy.iespecial && !enemy2.iespecial && !enemy3.iespecial && !pespecial)
 					{
 						camera3.SetActive (true);
 						camara1.SetActive (false);
@@ -514,7 +514,7 @@ public class controlador2 : MonoBehaviour
 						iespecial = true;
 						ataque3 = true;
 					}
-					// With energy exactly 50 neither branch runs, so the attack is refused without
+					// With energy from 50 to 150 neither branch runs, so the attack is refused without
 					// a message.
 					if (game.poder < 50)
 					{
@@ -540,7 +540,7 @@ public class controlador2 : MonoBehaviour
                 }
                 if (mButtonF.isDown)
 	            {
-	                // Same energy rule as ButtonA: more than 50 is required, and a value of
+	                // More than 50 energy is required, and a value of
 	                // exactly 50 shows no message.
 	                if (!ataque && !ataque2 && !ataque3 && !ataque4 && !golpeado && !caido && game.poder> 50)
 	                {

@@ -486,10 +486,10 @@ public class controlador3 : MonoBehaviour {
 
                 if (mButtonA.isDown)
                 {
-                    // The special needs more than 50 energy yet costs 150 at the 1.4 s mark, so
-                    // game.poder can go below zero. It is refused while enemy, enemy2 or enemy3
+                    // The special needs more than 150 energy, which it costs at the 1.4 s mark.
+                    // It is refused while enemy, enemy2 or enemy3
                     // run their own special, or while this one is still running.
-                    if ((!ataque) && (!ataque2) && (!ataque3) && (!ataque4) && (!golpeado) && (!caido) && (game.poder > 50) && (!enemy.iespecial) && (!enemy2.iespecial) && (!enemy3.iespecial) && (!pespecial))//ESPECIAL
+                    if ((!ataque) && (!ataque2) && (!ataque3) && (!ataque4) && (!golpeado) && (!caido) && (game.poder > 150) && (!enemy.iespecial) && (!enemy2.iespecial) && (!enemy3.iespecial) && (!pespecial))//ESPECIAL
                     {
                         camera3.SetActive(true);
                         camara1.SetActive(false);
@@ -501,8 +501,8 @@ public class controlador3 : MonoBehaviour {
                         iespecial = true;
                         ataque3 = true;
                     }
-                    // At exactly 50 energy neither the attack branch nor this message runs,
-                    // because the checks are > 50 and < 50.
+                    // From 50 to 150 energy neither the attack branch nor this message runs,
+                    // because the checks are > 150 and < 50.
                     if (game.poder < 50)
                     {
                         game.mensaje = "Low Energy for this Attack";

@@ -157,7 +157,7 @@ public class pelea
 	}
 
 	[Fact]
-	public void Power_at_exactly_50_refuses_quietly_and_under_50_says_low_energy()
+	public void Power_at_exactly_50_refuses_quietly_under_50_says_low_energy_and_the_special_needs_over_150()
 	{
 		motor juego = ayuda.Pelea(1, 1);
 		game.poder = 50;
@@ -168,7 +168,7 @@ public class pelea
 		Assert.Equal("Low Energy for this Attack", game.mensaje);
 		game.poder = 51;
 		ayuda.Correr(juego, "hold ButtonA 1");
-		Assert.Equal("goku.qc_skeleton|ref_charge_spiritbomb", Clip(juego, "controlador"));
+		Assert.NotEqual("goku.qc_skeleton|ref_charge_spiritbomb", Clip(juego, "controlador"));
 	}
 
 	[Fact]
