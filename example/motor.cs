@@ -42,6 +42,7 @@ public class motor
 			return;
 		}
 		objetos.Clear();
+		UnityEngine.Object.clones.Clear();
 		jugadores.Clear();
 		enemigos.Clear();
 		controles = null;

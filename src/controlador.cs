@@ -907,6 +907,13 @@ public class controlador : MonoBehaviour
 			}
 		}
 		
+		// A hit that cancels the beam also ends its sequence, so the next beam fires again.
+		if (ataque2 == false)
+		{
+			Destroy(pspoder3);
+			tiempoa2 = 0;
+			poderlanzado = false;
+		}
 	}
 	
 }

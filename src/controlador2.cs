@@ -867,6 +867,13 @@ public class controlador2 : MonoBehaviour
             }
             bmover = true;
         }
+        // A hit that cancels the beam also ends its sequence, so the next beam fires again.
+        if (!ataque2)
+        {
+            Destroy(pspoder3);
+            tiempoa2 = 0;
+            poderlanzado = false;
+        }
     }
    
 }

@@ -814,5 +814,12 @@ public class controlador3 : MonoBehaviour {
             }
             bmover = true;
         }
+        // A hit that cancels the beam also ends its sequence, so the next beam fires again.
+        if (!ataque2)
+        {
+            Destroy(pspoder3);
+            tiempoa2 = 0;
+            poderlanzado = false;
+        }
     }
 }

@@ -36,6 +36,12 @@ static class ayuda
 		return juego;
 	}
 
+	/// <summary>How many objects of that name Instantiate made in this scene and nothing destroyed.</summary>
+	public static int Vivos(string nombre)
+	{
+		return UnityEngine.Object.clones.FindAll(o => o.name == nombre && o.activeSelf).Count;
+	}
+
 	public static GameObject Objeto(motor juego, string nombre)
 	{
 		return juego.objetos.Find(o => o.name == nombre);

@@ -60,7 +60,7 @@ public class pelea
 	}
 
 	[Fact]
-	public void Form_3_takes_over_from_form_2_past_1000_ki_and_does_not_transform_again()
+	public void Form_3_takes_over_from_form_2_past_1000_ki_does_not_transform_again_and_fires_again_after_a_hit()
 	{
 		motor juego = ayuda.Pelea(2, 1);
 		ayuda.Correr(juego, "frames 60");
@@ -70,6 +70,8 @@ public class pelea
 		Assert.Equal((3, 300, ayuda.Objeto(juego, "controlador2").transform.position.x), (game.sayayin, game.vida, controlador3.x));
 		ayuda.Correr(juego, "hold ButtonW 1", "hold ButtonF 1", "frames 30");
 		Assert.Equal((3, 206f), (game.sayayin, game.poder));
+		ayuda.Correr(juego, "hit player mano1", "frames 20", "hold ButtonF 1", "frames 30");
+		Assert.Equal((156f, 1), (game.poder, ayuda.Vivos("spoder3(Clone)")));
 		Assert.StartsWith("ecx.goku-ts.ssj4", Clip(juego, "controlador3"));
 	}
 
