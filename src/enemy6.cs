@@ -854,8 +854,8 @@ public class enemy6 : MonoBehaviour
 			
 			}else if(collision.gameObject.name == "Bip01 R Foot_end")
 		{
-			// A foot hit passes an extra hit to enemy3 through its static flag.
-			if(enemy3.golpeextra==false){enemy3.golpeextra = true;}
+			// A foot hit gives this fighter an extra hit through its static flag.
+			if(golpeextra==false){golpeextra = true;}
 		}
 		
 		

@@ -76,13 +76,15 @@ public class pelea
 	}
 
 	[Fact]
-	public void Opponent_6_fights_when_chosen_and_its_defeat_chooses_opponent_1()
+	public void Opponent_6_fights_when_chosen_takes_its_own_foot_hits_and_its_defeat_chooses_opponent_1()
 	{
 		motor juego = ayuda.Pelea(3, 6);
 		HastaGolpe(juego);
 		Assert.Equal(230, game.vida);
 		Assert.StartsWith("ecx.beerus.qc_skeleton|", Clip(juego, "enemy6"));
 		Assert.Equal(-300, ayuda.Objeto(juego, "enemy").transform.position.z);
+		ayuda.Correr(juego, "hit enemy Bip01 R Foot_end", "frames 1");
+		Assert.Equal((10, false), (barravida2.vida2, enemy.golpeextra));
 		Assert.Contains("scene: 1", Derrotar(juego));
 		ayuda.Correr(juego, "frames 1");
 		Assert.Equal((1, -300f), (game.enemigo, ayuda.Objeto(juego, "enemy6").transform.position.z));
