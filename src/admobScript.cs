@@ -68,6 +68,11 @@ using GoogleMobileAds.Api;
 	public void HideBanner(){
 			bannerView.Hide ();
 	}
+	// Start asks for new ads each time the scene loads, so the old ones go with the scene.
+	void OnDestroy() {
+		bannerView.Destroy ();
+		interstitial.Destroy ();
+	}
 	#region Banner callback handlers
 
 	public void HandleAdLoaded(object sender, EventArgs args) {

@@ -1,5 +1,5 @@
 // Stand-in for the Google Mobile Ads Unity plug-in: no network and no real ads. A load answers at
-// once with a blank ad; an interstitial is used up by Show until the next load.
+// once with a blank ad; an interstitial is used up by Show until the next load. Destroy releases an ad.
 using System;
 using System.Collections.Generic;
 
@@ -52,9 +52,18 @@ namespace GoogleMobileAds.Api
 
 		protected bool loaded;
 
+		// host: the ads made and not yet destroyed
+		public static readonly List<Ad> live = new List<Ad>();
+
 		protected Ad(string adUnitId)
 		{
 			this.adUnitId = adUnitId;
+			live.Add(this);
+		}
+
+		public void Destroy()
+		{
+			live.Remove(this);
 		}
 
 		public void LoadAd(AdRequest request)

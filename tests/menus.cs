@@ -19,8 +19,9 @@ public class menus
 	}
 
 	[Fact]
-	public void Fighter_select_loads_both_ads_and_uses_the_interstitial_up()
+	public void Fighter_select_loads_both_ads_uses_the_interstitial_up_and_releases_them_when_left()
 	{
+		int antes = GoogleMobileAds.Api.Ad.live.Count;
 		motor juego = new motor();
 		string salida = ayuda.Salida(() => juego.Cargar("inicio"));
 		Assert.Contains("HandleAdLoaded event received.", salida);
@@ -31,6 +32,8 @@ public class menus
 		Assert.Contains("scene: loadn2", salida);
 		Assert.Contains("Interstitial is not ready yet.", salida);
 		Assert.DoesNotContain("HandleInterstitialOpened", salida);
+		ayuda.Salida(() => juego.Cargar("inicio"));
+		Assert.Equal(antes + 2, GoogleMobileAds.Api.Ad.live.Count);
 	}
 
 	[Theory]
