@@ -471,8 +471,8 @@ public class controlador : MonoBehaviour
 					}
 				}
 
-				// The charge aura flag clears 0.5 s after it is set, letting the idle logic run
-				// again.
+				// The charge aura flag clears 0.5 s after the charge button is let go, removing the
+				// aura and letting the idle logic run again.
 				if(ki==true)
 				{
 					tiempoki += 1 * Time.deltaTime;
@@ -480,6 +480,7 @@ public class controlador : MonoBehaviour
 					{
 						ki = false;
 						tiempoki = 0;
+						Destroy(pecubriendo);
 
 					}
 				}
@@ -491,6 +492,7 @@ public class controlador : MonoBehaviour
 					{
 						anim.CrossFade("goku.qc_skeleton|fly_powerup_charge");
 						game.ki++;
+						tiempoki = 0;
 						if(ki==false)
 						{
 							ki = true;

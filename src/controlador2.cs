@@ -460,8 +460,8 @@ public class controlador2 : MonoBehaviour
 						corriendo =true;
 	                }
 	            }
-                // The charge aura is spawned only when ki goes from off to on; ki clears itself
-                // after 0.5 s unless the button is still held.
+                // The charge aura is spawned only when ki goes from off to on; ki clears itself,
+                // and the aura goes, 0.5 s after the button is let go.
                 if (ki)
 	            {
 	                tiempoki += 1 * Time.deltaTime;
@@ -469,12 +469,14 @@ public class controlador2 : MonoBehaviour
 	                {
 	                    ki = false;
 	                    tiempoki = 0;
+	                    Destroy(pecubriendo);
 	                }
 	            }
 				if (mButtonC.isDown && !ataque && !ataque2 && !ataque3 && !ataque4 && !golpeado && !caido)
 	            {
 	                anim.CrossFade("ssj2goku.qc_skeleton|fly_powerup_charge");
 	                game.ki++;
+	                tiempoki = 0;
 	                if (!ki)
 	                {
 	                    ki = true;

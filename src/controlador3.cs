@@ -455,14 +455,16 @@ public class controlador3 : MonoBehaviour {
                     {
                         ki = false;
                         tiempoki = 0;
+                        Destroy(pecubriendo);
                     }
                 }
                 // Holding the charge button adds 1 energy per frame, not per second, capped at
                 // 256; the aura is spawned only on the first frame of each charge because ki stays
-                // true for 0.5 s.
+                // true until 0.5 s after the button is let go, when the aura is removed.
                 if ((mButtonC.isDown) && (!ataque) && (!ataque2) && (!ataque3) && (!ataque4) && (!golpeado) && (!caido))//Juntar Energía
                 {
                     anim.CrossFade("ecx.goku-ts.ssj4.qc_skeleton|fly_powerup_charge");
+                    tiempoki = 0;
                     if (!ki)
                     {
                         ki = true;

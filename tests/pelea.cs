@@ -40,7 +40,7 @@ public class pelea
 	}
 
 	[Fact]
-	public void Form_2_takes_over_past_500_ki_at_the_same_x_with_full_life()
+	public void Form_2_takes_over_past_500_ki_at_the_same_x_with_full_life_and_keeps_one_aura_while_charging()
 	{
 		motor juego = ayuda.Pelea(1, 1);
 		ayuda.Correr(juego, "frames 60");
@@ -57,6 +57,10 @@ public class pelea
 		game.ki = 1000;
 		ayuda.Correr(juego, "hold ButtonW 1");
 		Assert.Equal(2, game.sayayin);
+		ayuda.Correr(juego, "hold ButtonC 100");
+		int auras = ayuda.Vivos("ecubriendo(Clone)");
+		ayuda.Correr(juego, "frames 30");
+		Assert.Equal((1, 0), (auras, ayuda.Vivos("ecubriendo(Clone)")));
 	}
 
 	[Fact]
