@@ -514,7 +514,7 @@ public class controlador : MonoBehaviour
 						game.mensaje = "";
 						anim.CrossFade("goku.qc_skeleton|combo_1");
 						ataque = true;
-						slah = false;
+						slah = true;
 					}
 				}
 				if (mButtonA.isDown)
@@ -559,6 +559,7 @@ public class controlador : MonoBehaviour
 						game.mensaje = "";
 						golpe = 2;
 						psespada = Instantiate(sespada, new Vector3(transform.position.x + 2, transform.position.y, -10), sespada.transform.rotation);
+						bsespada = true;
 					}
 				}
 				if (mButtonF.isDown)
@@ -572,6 +573,7 @@ public class controlador : MonoBehaviour
 						ataque2 = true;
 						golpe = 4;
 						psespada = Instantiate(sespada, new Vector3(transform.position.x + 2, transform.position.y, -10), sespada.transform.rotation);
+						bsespada = true;
 						game.mensaje = "";
 					}
 					if (game.poder < 50)

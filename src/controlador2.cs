@@ -496,7 +496,7 @@ public class controlador2 : MonoBehaviour
 					game.mensaje = string.Empty;
 	                 anim.CrossFade("ssj2goku.qc_skeleton|combo_1");
 	                ataque = true;
-                    slah = false;
+                    slah = true;
 				}
 				if (mButtonA.isDown)
 	            {
@@ -539,6 +539,7 @@ public class controlador2 : MonoBehaviour
 	                game.mensaje = string.Empty;
 	                golpe = 2;
 	                psespada = Instantiate(sespada, new Vector3(transform.position.x + 2, transform.position.y, -10), sespada.transform.rotation);
+	                bsespada = true;
                 }
                 if (mButtonF.isDown)
 	            {
@@ -554,6 +555,7 @@ public class controlador2 : MonoBehaviour
 	                    ataque2 = true;
 	                    golpe = 4;
 	                    psespada = Instantiate(sespada, new Vector3(transform.position.x + 2, transform.position.y, -10), sespada.transform.rotation);
+	                    bsespada = true;
 	                    game.mensaje = string.Empty;
 	                }
 					if (game.poder<50)

@@ -483,7 +483,7 @@ public class controlador3 : MonoBehaviour {
                     game.mensaje = string.Empty;
                     anim.CrossFade("ecx.goku-ts.ssj4.qc_skeleton|combo_1");
                     ataque = true;
-                    slah = false;
+                    slah = true;
                 }
 
                 if (mButtonA.isDown)
@@ -517,6 +517,7 @@ public class controlador3 : MonoBehaviour {
                     game.mensaje = string.Empty;
                     golpe = 2;
                     psespada = (GameObject)Instantiate(sespada, new Vector3(transform.position.x + 2, transform.position.y, -10), sespada.transform.rotation);
+                    bsespada = true;
                 }
                 // The beam needs more than 50 energy and takes 50 when fired at 0.5 s.
                 if (mButtonF.isDown)
@@ -529,6 +530,7 @@ public class controlador3 : MonoBehaviour {
                         ataque2 = true;
                         golpe = 4;
                         psespada = (GameObject)Instantiate(sespada, new Vector3(transform.position.x + 2, transform.position.y, -10), sespada.transform.rotation);
+                        bsespada = true;
                         game.mensaje = string.Empty;
                     }
                     if (game.poder < 50)

@@ -20,6 +20,7 @@ public class enemy : MonoBehaviour
 	public GameObject sla;
 	public GameObject Sangrepokita;
 	private GameObject pspatada;
+	private GameObject psespada;
 	private GameObject pspoder;
 	private float vida = 300;
 	private float poder = 256;
@@ -33,6 +34,7 @@ public class enemy : MonoBehaviour
 	private bool corriendo;
 	private float tiemposonidos;
 	private bool bpspatada;
+	private bool bsespada;
 	private bool parado;
 	private float tiempoparado;
 	private float tiempoperder;
@@ -143,6 +145,11 @@ public class enemy : MonoBehaviour
 			tiempocubrido += Time.deltaTime;
 			if(tiempocubrido>1.5f){cubrido=false;tiempocubrido=0;}
 		}
+		if(bsespada)
+		{
+			tiemposonidos += Time.deltaTime;
+			if(tiemposonidos>1){Destroy(psespada);bsespada=false;tiemposonidos=0;}
+		}
 		if(bpspatada)
 		{
 			tiemposonidos += Time.deltaTime;
@@ -195,7 +202,8 @@ public class enemy : MonoBehaviour
 			if(accion>0.3f && accion <0.5f && poder>150 && !pespecial && !controlador.iespecial && !controlador2.iespecial && !controlador3.iespecial)
 			{
 				anim.CrossFade(modelo+"combo_1");
-				Instantiate(sespada, new Vector3 (transform.position.x+2f,transform.position.y,-10.33f),sespada.transform.rotation);
+				psespada = Instantiate(sespada, new Vector3 (transform.position.x+2f,transform.position.y,-10.33f),sespada.transform.rotation);
+				bsespada = true;
 				ataque4=true;
 				iespecial = true;
 				slah=false;
@@ -260,8 +268,10 @@ public class enemy : MonoBehaviour
 	{
 		anim.CrossFade(modelo+"left_medium_attack1");
 		pspatada = Instantiate(spatada, new Vector3 (transform.position.x-2f,transform.position.y,-10f),sespada.transform.rotation);
+		Destroy(pspoder);
 		pspoder = Instantiate(spoder,new Vector3(transform.position.x-1f,transform.position.y+0.2f,-10f),spoder.transform.rotation);
 		dpoder=true;
+		tdpoder=0;
 		ataque2 = true;
 		slah=false;
 		bpspatada = true;

@@ -339,8 +339,10 @@ public class enemy6 : MonoBehaviour
 				pspatada = Instantiate(spatada, new Vector3 (transform.position.x-2f,transform.position.y,-10f),sespada.transform.rotation) as GameObject;
 			
 				
+				Destroy(pspoder);
 				pspoder = Instantiate(spoder,new Vector3(transform.position.x-1f,transform.position.y+0.2f,-10f),spoder.transform.rotation ) as GameObject;
 				dpoder=true;
+				tdpoder=0;
 				
 				ataque2 = true;
 				slah=false;
@@ -389,7 +391,7 @@ public class enemy6 : MonoBehaviour
 			golpeextra=false;
 		}
 		
-		// The power effect is removed 5 seconds after it spawns.
+		// The power effect is removed 5 seconds after it spawns, or when the next one replaces it.
 		if(dpoder)
 		{
 			tdpoder=tdpoder+1*Time.deltaTime;
@@ -525,8 +527,10 @@ public class enemy6 : MonoBehaviour
 				pspatada = Instantiate(spatada, new Vector3 (transform.position.x-2f,transform.position.y,-10f),sespada.transform.rotation) as GameObject;
 			
 				
+				Destroy(pspoder);
 				pspoder = Instantiate(spoder,new Vector3(transform.position.x-1f,transform.position.y+0.2f,-10f),spoder.transform.rotation ) as GameObject;
 				dpoder=true;
+				tdpoder=0;
 				
 				ataque2 = true;
 				slah=false;
@@ -547,6 +551,7 @@ public class enemy6 : MonoBehaviour
 				
 				
 				psespada = Instantiate(sespada, new Vector3 (transform.position.x+2f,transform.position.y,-10.33f),sespada.transform.rotation) as GameObject;
+				bsespada = true;
 				
 				
 				ataque4=true;
