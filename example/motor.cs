@@ -1,6 +1,7 @@
 // The engine's part, as a console program: it builds the objects of a scene, fills their inspector
 // fields with blank placeholders, calls Awake, Start, Update, OnGUI and OnCollisionEnter on them,
-// and loads the scene a script asks for, calling OnDestroy on the objects of the scene it leaves. Commands come from standard input, one a line.
+// and loads the scene a script asks for, calling OnDestroy on the objects of the scene it leaves.
+// Commands come from standard input, one a line.
 using System;
 using System.Collections.Generic;
 using System.Globalization;

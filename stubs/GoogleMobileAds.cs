@@ -1,5 +1,6 @@
 // Stand-in for the Google Mobile Ads Unity plug-in: no network and no real ads. A load answers at
-// once with a blank ad; an interstitial is used up by Show until the next load. Destroy releases an ad.
+// once with a blank ad; an interstitial is used up by Show until the next load. Destroy releases
+// an ad.
 using System;
 using System.Collections.Generic;
 
