@@ -215,7 +215,7 @@ public class controlador3 : MonoBehaviour {
                     tiempogolpe2 = tiempogolpe2 + 1 * Time.deltaTime;
                     if (tiempogolpe2 > 0.2f && !sl2)
                     {
-                        psla2 = (GameObject)Instantiate(sla2, new Vector3(transform.position.x, transform.position.y + 2, -10), sla.transform.rotation);
+                        psla2 = Instantiate(sla2, new Vector3(transform.position.x, transform.position.y + 2, -10), sla.transform.rotation);
                         sl = true;
                     }
                     if (tiempogolpe2 > 1)
@@ -231,7 +231,7 @@ public class controlador3 : MonoBehaviour {
                     tiempogolpe = tiempogolpe + 1 * Time.deltaTime;
                     if (tiempogolpe > 0.2f && !sl)
                     {
-                        psla = (GameObject)Instantiate(sla, new Vector3(transform.position.x + 0.5f, transform.position.y + 1, -10.5f), sla.transform.rotation);
+                        psla = Instantiate(sla, new Vector3(transform.position.x + 0.5f, transform.position.y + 1, -10.5f), sla.transform.rotation);
                         sl = true;
                     }
                     if (tiempogolpe > 1)
@@ -321,7 +321,7 @@ public class controlador3 : MonoBehaviour {
                     tiempocaido = tiempocaido + 1 * Time.deltaTime;
                     if (tiempocaido > 1.2f && !sncaido)
                     {
-                        pcaido = (GameObject)Instantiate(scaido, new Vector3(transform.position.x + 2, transform.position.y, -10), sespada.transform.rotation);
+                        pcaido = Instantiate(scaido, new Vector3(transform.position.x + 2, transform.position.y, -10), sespada.transform.rotation);
                         sncaido = true;
                     }
                     if (tiempocaido > 1.7f)
@@ -355,7 +355,7 @@ public class controlador3 : MonoBehaviour {
                     tiempoa2 = tiempoa2 + (1 * Time.deltaTime);
                     if (tiempoa2 > 0.5f && !poderlanzado)
                     {
-                        pspoder = (GameObject)Instantiate(spoder, new Vector3(transform.position.x + 1, transform.position.y + 0.5f, -10), spoder.transform.rotation);
+                        pspoder = Instantiate(spoder, new Vector3(transform.position.x + 1, transform.position.y + 0.5f, -10), spoder.transform.rotation);
                         bpspatada = true;
                         game.poder = game.poder - 50;
                         barravida2.vida3 -= 50;
@@ -377,7 +377,7 @@ public class controlador3 : MonoBehaviour {
                     tiempoa3 = tiempoa3 + (1 * Time.deltaTime);
                     if (tiempoa3 > 0.1f && !ps2)
                     {
-                        pspoder2 = (GameObject)Instantiate(spoder2, new Vector3(transform.position.x + 2.5f, transform.position.y + 3.5f, -10), spoder3.transform.rotation);
+                        pspoder2 = Instantiate(spoder2, new Vector3(transform.position.x + 2.5f, transform.position.y + 3.5f, -10), spoder3.transform.rotation);
                         ps2 = true;
                     }
                     if (tiempoa3 > 1.4f && !ps3)
@@ -392,7 +392,7 @@ public class controlador3 : MonoBehaviour {
                     }
                     if (tiempoa3 > 2.1f)
                     {
-                        pspoder4 = (GameObject)Instantiate(spoder4, new Vector3(transform.position.x + 2.5f, transform.position.y, -10), spoder3.transform.rotation);
+                        pspoder4 = Instantiate(spoder4, new Vector3(transform.position.x + 2.5f, transform.position.y, -10), spoder3.transform.rotation);
 
                         ataque3 = false;
                         tiempoa3 = 0;
@@ -468,7 +468,7 @@ public class controlador3 : MonoBehaviour {
                     if (!ki)
                     {
                         ki = true;
-                        pecubriendo = (GameObject)Instantiate(ecubriendo, new Vector3(transform.position.x, transform.position.y - 2, -10), ecubriendo.transform.rotation);
+                        pecubriendo = Instantiate(ecubriendo, new Vector3(transform.position.x, transform.position.y - 2, -10), ecubriendo.transform.rotation);
                     }
                     // Cap check comes before the increment, so game.poder tops out at exactly 256
                     // and barravida2.vida3 moves in step with it.
@@ -499,7 +499,7 @@ public class controlador3 : MonoBehaviour {
                         anim["ecx.goku-ts.ssj4.qc_skeleton|ref_charge_spiritbomb"].speed = 3;
                         anim.CrossFade("ecx.goku-ts.ssj4.qc_skeleton|ref_charge_spiritbomb");  
                         game.mensaje = string.Empty;
-                        pspatada = (GameObject)Instantiate(spuño, new Vector3(transform.position.x + 2, transform.position.y, -10), sespada.transform.rotation);
+                        pspatada = Instantiate(spuño, new Vector3(transform.position.x + 2, transform.position.y, -10), sespada.transform.rotation);
                         iespecial = true;
                         ataque3 = true;
                     }
@@ -516,7 +516,7 @@ public class controlador3 : MonoBehaviour {
                     ataque4 = true;
                     game.mensaje = string.Empty;
                     golpe = 2;
-                    psespada = (GameObject)Instantiate(sespada, new Vector3(transform.position.x + 2, transform.position.y, -10), sespada.transform.rotation);
+                    psespada = Instantiate(sespada, new Vector3(transform.position.x + 2, transform.position.y, -10), sespada.transform.rotation);
                     bsespada = true;
                 }
                 // The beam needs more than 50 energy and takes 50 when fired at 0.5 s.
@@ -526,10 +526,10 @@ public class controlador3 : MonoBehaviour {
                     {
                         anim["ecx.goku-ts.ssj4.qc_skeleton|ref_charge_kamehameha"].speed = 6f;
                         anim.CrossFade("ecx.goku-ts.ssj4.qc_skeleton|ref_charge_kamehameha");
-                        pspoder3 = (GameObject)Instantiate(spoder3, new Vector3(transform.position.x + 0, transform.position.y + 0.2f, -10), spoder.transform.rotation);
+                        pspoder3 = Instantiate(spoder3, new Vector3(transform.position.x + 0, transform.position.y + 0.2f, -10), spoder.transform.rotation);
                         ataque2 = true;
                         golpe = 4;
-                        psespada = (GameObject)Instantiate(sespada, new Vector3(transform.position.x + 2, transform.position.y, -10), sespada.transform.rotation);
+                        psespada = Instantiate(sespada, new Vector3(transform.position.x + 2, transform.position.y, -10), sespada.transform.rotation);
                         bsespada = true;
                         game.mensaje = string.Empty;
                     }
@@ -577,7 +577,7 @@ public class controlador3 : MonoBehaviour {
             caido = false;
             anim.CrossFade("ecx.goku-ts.ssj4.qc_skeleton|combo_1_hit");
             golpeado = true;
-            pSangrepokita = (GameObject)Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y + 1, -10), Sangrepokita.transform.rotation);
+            pSangrepokita = Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y + 1, -10), Sangrepokita.transform.rotation);
             if (game.enemigo == 1)
             {
                 game.vida = game.vida - 2;
@@ -617,7 +617,7 @@ public class controlador3 : MonoBehaviour {
             caido = false;
             anim.CrossFade("ecx.goku-ts.ssj4.qc_skeleton|combo_1_hit");
             golpeado = true;
-            pSangrepokita = (GameObject)Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y + 1, -10), Sangrepokita.transform.rotation);
+            pSangrepokita = Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y + 1, -10), Sangrepokita.transform.rotation);
             if (game.enemigo == 1)
             {
                 game.vida = game.vida - 2;
@@ -657,7 +657,7 @@ public class controlador3 : MonoBehaviour {
             caido = false;
             anim.CrossFade("ecx.goku-ts.ssj4.qc_skeleton|combo_1_hit");
             golpeado = true;
-            pSangrepokita = (GameObject)Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y + 1, -10), Sangrepokita.transform.rotation);
+            pSangrepokita = Instantiate(Sangrepokita, new Vector3(transform.position.x, transform.position.y + 1, -10), Sangrepokita.transform.rotation);
             if (game.enemigo == 1)
             {
                 game.vida = game.vida - 5;

@@ -312,7 +312,7 @@ public class enemy6 : MonoBehaviour
 		barravida2.vida2 += 50;
 		anim.CrossFade("ecx.beerus.qc_skeleton|back_flip");
 		caido=true;
-		pSangrepokita = Instantiate(Sangrepokita, new Vector3 (transform.position.x,transform.position.y+1f,11.33f),Sangrepokita.transform.rotation) as GameObject;
+		pSangrepokita = Instantiate(Sangrepokita, new Vector3 (transform.position.x,transform.position.y+1f,11.33f),Sangrepokita.transform.rotation);
 		
 		controlador.pespecial = false;
 		controlador2.pespecial = false;
@@ -336,11 +336,11 @@ public class enemy6 : MonoBehaviour
 					anim.CrossFade("ecx.beerus.qc_skeleton|left_medium_attack1");
 				
 				
-				pspatada = Instantiate(spatada, new Vector3 (transform.position.x-2f,transform.position.y,-10f),sespada.transform.rotation) as GameObject;
+				pspatada = Instantiate(spatada, new Vector3 (transform.position.x-2f,transform.position.y,-10f),sespada.transform.rotation);
 			
 				
 				Destroy(pspoder);
-				pspoder = Instantiate(spoder,new Vector3(transform.position.x-1f,transform.position.y+0.2f,-10f),spoder.transform.rotation ) as GameObject;
+				pspoder = Instantiate(spoder,new Vector3(transform.position.x-1f,transform.position.y+0.2f,-10f),spoder.transform.rotation );
 				dpoder=true;
 				tdpoder=0;
 				
@@ -383,7 +383,7 @@ public class enemy6 : MonoBehaviour
 			
 			vida = vida - 10f;
 			barravida2.vida2 += 10;
-			pSangrepokita = Instantiate(Sangrepokita, new Vector3 (transform.position.x,transform.position.y+1f,-10f),Sangrepokita.transform.rotation) as GameObject;
+			pSangrepokita = Instantiate(Sangrepokita, new Vector3 (transform.position.x,transform.position.y+1f,-10f),Sangrepokita.transform.rotation);
 			
 			
 			
@@ -452,7 +452,7 @@ public class enemy6 : MonoBehaviour
 			if(tiempogolpe >1.2f)
 			{
 			if(caido==false && golpeado==false){
-			psla = Instantiate(sla, new Vector3(transform.position.x,transform.position.y+1,-10f), sla.transform.rotation) as GameObject;}
+			psla = Instantiate(sla, new Vector3(transform.position.x,transform.position.y+1,-10f), sla.transform.rotation);}
 			tiempogolpe =0;
 			slah=false;
 			}
@@ -511,7 +511,7 @@ public class enemy6 : MonoBehaviour
 				anim.CrossFade("ecx.beerus.qc_skeleton|ref_autopunch");
 				ataque = true;
 				
-				pspatada = Instantiate(spatada, new Vector3 (transform.position.x-2f,transform.position.y,-10f),sespada.transform.rotation) as GameObject;
+				pspatada = Instantiate(spatada, new Vector3 (transform.position.x-2f,transform.position.y,-10f),sespada.transform.rotation);
 				bpspatada = true;
 				slah=false;
 				
@@ -524,11 +524,11 @@ public class enemy6 : MonoBehaviour
 				anim.CrossFade("ecx.beerus.qc_skeleton|left_medium_attack1");
 				
 				
-				pspatada = Instantiate(spatada, new Vector3 (transform.position.x-2f,transform.position.y,-10f),sespada.transform.rotation) as GameObject;
+				pspatada = Instantiate(spatada, new Vector3 (transform.position.x-2f,transform.position.y,-10f),sespada.transform.rotation);
 			
 				
 				Destroy(pspoder);
-				pspoder = Instantiate(spoder,new Vector3(transform.position.x-1f,transform.position.y+0.2f,-10f),spoder.transform.rotation ) as GameObject;
+				pspoder = Instantiate(spoder,new Vector3(transform.position.x-1f,transform.position.y+0.2f,-10f),spoder.transform.rotation );
 				dpoder=true;
 				tdpoder=0;
 				
@@ -550,7 +550,7 @@ public class enemy6 : MonoBehaviour
 				anim.CrossFade("ecx.beerus.qc_skeleton|combo_1");
 				
 				
-				psespada = Instantiate(sespada, new Vector3 (transform.position.x+2f,transform.position.y,-10.33f),sespada.transform.rotation) as GameObject;
+				psespada = Instantiate(sespada, new Vector3 (transform.position.x+2f,transform.position.y,-10.33f),sespada.transform.rotation);
 				bsespada = true;
 				
 				
@@ -568,7 +568,7 @@ public class enemy6 : MonoBehaviour
 				ataque3=true;
 				
 				
-				pspatada = Instantiate(spatada,new Vector3(transform.position.x-2f,transform.position.y,-10f),sespada.transform.rotation ) as GameObject;
+				pspatada = Instantiate(spatada,new Vector3(transform.position.x-2f,transform.position.y,-10f),sespada.transform.rotation );
 				
 				bpspatada = true;
 				
@@ -630,7 +630,7 @@ public class enemy6 : MonoBehaviour
 			if(tiempoa4>1 && actip2==false && golpeado == false && caido == false)
 			{
 				
-				pspoder2 = Instantiate(spoder2,new Vector3(transform.position.x-1.8f,transform.position.y-1,-10f),spoder.transform.rotation ) as GameObject;
+				pspoder2 = Instantiate(spoder2,new Vector3(transform.position.x-1.8f,transform.position.y-1,-10f),spoder.transform.rotation );
 				
 				pespecial=true;
 				
@@ -744,7 +744,7 @@ public class enemy6 : MonoBehaviour
 				golpeado = true;
 				
 				
-				pSangrepokita = Instantiate(Sangrepokita, new Vector3 (transform.position.x,transform.position.y+1f,-10f),Sangrepokita.transform.rotation) as GameObject;
+				pSangrepokita = Instantiate(Sangrepokita, new Vector3 (transform.position.x,transform.position.y+1f,-10f),Sangrepokita.transform.rotation);
 				
 				
 				
@@ -782,7 +782,7 @@ public class enemy6 : MonoBehaviour
 				
 				
 				
-				pSangrepokita = Instantiate(Sangrepokita, new Vector3 (transform.position.x,transform.position.y+1f,-10f),Sangrepokita.transform.rotation) as GameObject;
+				pSangrepokita = Instantiate(Sangrepokita, new Vector3 (transform.position.x,transform.position.y+1f,-10f),Sangrepokita.transform.rotation);
 				
 				
 				if(game.sayayin == 1){vida = vida - 2;barravida2.vida2 += 2;}
@@ -817,7 +817,7 @@ public class enemy6 : MonoBehaviour
 				golpeado = true;
 				
 				
-				pSangrepokita = Instantiate(Sangrepokita, new Vector3 (transform.position.x,transform.position.y+1f,-10f),Sangrepokita.transform.rotation) as GameObject;
+				pSangrepokita = Instantiate(Sangrepokita, new Vector3 (transform.position.x,transform.position.y+1f,-10f),Sangrepokita.transform.rotation);
 				if(game.sayayin == 1){vida = vida - 2;barravida2.vida2 += 2;}
 				if(game.sayayin == 2){vida = vida - 4;barravida2.vida2 += 4;}
 				if(game.sayayin == 3){vida = vida - 8;barravida2.vida2 += 8;}
@@ -846,7 +846,7 @@ public class enemy6 : MonoBehaviour
 				golpeado = true;
 				
 				
-				pSangrepokita = Instantiate(Sangrepokita, new Vector3 (transform.position.x,transform.position.y+1f,-10f),Sangrepokita.transform.rotation) as GameObject;
+				pSangrepokita = Instantiate(Sangrepokita, new Vector3 (transform.position.x,transform.position.y+1f,-10f),Sangrepokita.transform.rotation);
 				if(game.sayayin == 1){vida = vida - 2;barravida2.vida2 += 2;}
 				if(game.sayayin == 2){vida = vida -4;barravida2.vida2 += 4;}
 				if(game.sayayin == 3){vida = vida - 8;barravida2.vida2 += 8;}
